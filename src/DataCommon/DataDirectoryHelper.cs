@@ -87,7 +87,7 @@ namespace Torrimex.Navsuite.DataCommon
         {
 	        get 
 	        { 
-	            return _TranslationsPath;;
+	            return _TranslationsPath;
 	        }
         }
 
